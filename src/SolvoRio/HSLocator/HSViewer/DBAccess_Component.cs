@@ -9,7 +9,7 @@ namespace SolvoRio.HSLocator.HSViewer
 	{
 		public bool OpenHSHeader(string sFilter, string sHSType, string sCriteria, DBMethods DBConnect)
 		{
-			string sCode = "";
+			string sCode = Criteria.Replace("'", "''");
 			string sSQl = "";
 
 			string sJoin1 = "";

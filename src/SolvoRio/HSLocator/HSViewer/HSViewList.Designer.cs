@@ -299,6 +299,8 @@ namespace SolvoRio.HSLocator.HSViewer
             new DevExpress.XtraGrid.Columns.GridColumnSortInfo(this.SUBHEADING, DevExpress.Data.ColumnSortOrder.Ascending)});
             this.gridViewReg.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.gridViewReg_CustomColumnDisplayText);
             this.gridViewReg.MouseUp += new System.Windows.Forms.MouseEventHandler(this.gridViewReg_MouseUp);
+            this.gridViewReg.DoubleClick += new System.EventHandler(this.gridViewReg_DoubleClick);
+            this.gridViewReg.CustomRowCellEdit += new DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventHandler(this.gridViewReg_CustomRowCellEdit);
             // 
             // gridBand1
             // 

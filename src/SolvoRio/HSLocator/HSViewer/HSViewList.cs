@@ -129,6 +129,7 @@ namespace SolvoRio.HSLocator.HSViewer
                     if (CheckNumeric(m_StrFilter.Substring(0, 1)))
                     {
                         m_Criteria = "CODE";
+                        sql.Criteria = m_StrFilter;
                         m_StrFilter = LikeMe(m_Criteria, m_StrFilter, m_HSType);
                     }
                     else
@@ -342,22 +343,21 @@ namespace SolvoRio.HSLocator.HSViewer
                     case "GAZETTED":
                         e.DisplayText = GetNILString(e.Value.ToString());
                         break;
-                    // The unit is blanked when the spec duty is 0; that value is read from the
-                    // focused row.
+                    // The unit is blanked when the row's own spec duty is 0.
                     case "I_SPECUNIT":
-                        if (Convert.ToDouble(gridViewReg.GetFocusedRowCellValue("I_SPECDUTY")) == 0)
+                        if (Convert.ToDouble(gridViewReg.GetRowCellValue(e.RowHandle, "I_SPECDUTY")) == 0)
                         {
                             e.DisplayText = "";
                         }
                         break;
                     case "ST_SPECUNIT":
-                        if (Convert.ToDouble(gridViewReg.GetFocusedRowCellValue("ST_SPECDUTY")) == 0)
+                        if (Convert.ToDouble(gridViewReg.GetRowCellValue(e.RowHandle, "ST_SPECDUTY")) == 0)
                         {
                             e.DisplayText = "";
                         }
                         break;
                     case "E_SPECUNIT":
-                        if (Convert.ToDouble(gridViewReg.GetFocusedRowCellValue("E_SPECDUTY")) == 0)
+                        if (Convert.ToDouble(gridViewReg.GetRowCellValue(e.RowHandle, "E_SPECDUTY")) == 0)
                         {
                             e.DisplayText = "";
                         }

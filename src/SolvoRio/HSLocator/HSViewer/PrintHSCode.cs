@@ -381,6 +381,8 @@ namespace SolvoRio.HSLocator.HSViewer
             this.gridViewReg.SortInfo.AddRange(new DevExpress.XtraGrid.Columns.GridColumnSortInfo[] {
             new DevExpress.XtraGrid.Columns.GridColumnSortInfo(this.HEADING, DevExpress.Data.ColumnSortOrder.Ascending)});
             this.gridViewReg.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.gridViewReg_CustomColumnDisplayText);
+            this.gridViewReg.DoubleClick += new System.EventHandler(this.gridViewReg_DoubleClick);
+            this.gridViewReg.CustomRowCellEdit += new DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventHandler(this.gridViewReg_CustomRowCellEdit);
             // 
             // gridBand1
             // 
@@ -874,6 +876,7 @@ namespace SolvoRio.HSLocator.HSViewer
             this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
             this.btnAddFavorite});
             this.barManager1.MaxItemId = 1;
+            this.barManager1.SetPopupContextMenu(this.grdHSList, this.popupMenu1);
             // 
             // btnPrint
             // 
