@@ -82,14 +82,16 @@ namespace HSLocator.Tests
         }
 
         [Theory]
-        [InlineData("button")]
-        [InlineData("double-click")]
-        [InlineData("popup")]
-        public void AP_details_show_the_items_of_a_prohibited_row(string how)
+        [InlineData("List All", "button")]
+        [InlineData("List All", "double-click")]
+        [InlineData("List All", "popup")]
+        [InlineData("Print HS Code", "double-click")]
+        public void AP_details_show_the_items_of_a_prohibited_row(string entry, string how)
         {
-            HSViewList list = Menu<HSViewList>("List All");
+            Form list = entry == "List All" ? (Form)Menu<HSViewList>(entry) : Menu<PrintHSCode>(entry);
             var grid = Ui.Grid(list, 3);
             int row = Ui.RowOf(grid, "AHTN_CODE", "0101.21.00");
+            Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.Equal(r.Cells["I_Prohibition"].Value.Equals("Click Me.."), r.Cells["I_Prohibition"] is DataGridViewButtonCell));
             APDetails details = Ui.Open<APDetails>(() =>
             {
                 if (how == "button")
@@ -125,10 +127,12 @@ namespace HSLocator.Tests
         {
             Form list = entry == "List All" ? (Form)Menu<HSViewList>(entry) : Menu<PrintHSCode>(entry);
             var grid = Ui.Grid(list, 3);
+            ContextMenuStrip popup = Ui.Field<ContextMenuStrip>(list, "popupMenu1");
             Func<List<string>> add = () => Ui.Answering(() =>
             {
                 Ui.Click(grid, Ui.RowOf(grid, "AHTN_CODE", "0901.11.10"), MouseButtons.Right);
-                ContextMenuStrip popup = grid.ContextMenuStrip ?? Ui.Field<ContextMenuStrip>(list, "popupMenu1");
+                // HSViewList shows its popup on MouseUp; PrintHSCode's is the grid's context menu.
+                Assert.True(entry == "List All" ? popup.Visible : grid.ContextMenuStrip == popup);
                 popup.Items.Cast<ToolStripItem>().Single(i => i.Text == "Add To Favorites").PerformClick();
             });
             Assert.Equal(new[] { "Favorite saved!" }, add());

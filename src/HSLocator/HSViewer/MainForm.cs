@@ -118,13 +118,13 @@ namespace HSLocator.HSViewer
             // 
             // txtSearch
             // 
-            this.txtSearch.Location = new System.Drawing.Point(190, 40);
+            this.txtSearch.Location = new System.Drawing.Point(205, 40);
             this.txtSearch.Name = "txtSearch";
             this.txtSearch.Size = new System.Drawing.Size(200, 20);
             // 
             // MainForm
             // 
-            this.ClientSize = new System.Drawing.Size(420, 80);
+            this.ClientSize = new System.Drawing.Size(430, 80);
             this.Controls.Add(this.txtSearch);
             this.Controls.Add(this.lblSearch);
             this.Controls.Add(this.mainMenu);

@@ -6,7 +6,8 @@ namespace HSLocator.HSViewer
     static class Program
     {
         /// <summary>
-        /// The program ends when its main window is closed.
+        /// The program ends when its main window is closed, even while a listing still loads:
+        /// Environment.Exit stops the loading threads without raising an abort in them.
         /// </summary>
         [STAThread]
         static void Main()
@@ -14,6 +15,7 @@ namespace HSLocator.HSViewer
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new MainForm());
+            Environment.Exit(0);
         }
     }
 }

@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -11,33 +9,24 @@ namespace SolvoRio.HSLocator.HSViewer
     /// codes load; HSViewList ends that thread with Thread.Abort when loading is done.
     /// </summary>
     /// <remarks>
-    /// Under Mono, ShowDialog first disables every open form, and an Abort that lands in its
-    /// message loop kills the thread without re-enabling them or taking this window away, so the
-    /// program could no longer be closed. So the form waits in its own loop in SetVisibleCore,
-    /// catches the Abort there, cancels it and closes normally. Mono does not interrupt a finally
-    /// block, so the window is made and messages are handled inside finally blocks and the Abort
-    /// lands in Sleep. If the thread dies before that loop starts (a very quick load), a watcher
-    /// thread re-enables the forms. The splash thread is made a background thread, so it never
-    /// keeps the process running.
+    /// Under Mono, windows made, shown and painted by two threads at once can crash the drawing
+    /// libraries, and a dialog run on a second thread disables and enables every open window
+    /// from there. So ShowDialog runs no dialog: the window is built, shown and closed by the
+    /// thread of the window that started loading, and the splash thread, made a background
+    /// thread so that it never keeps the program running, only waits for its Abort.
     /// </remarks>
     public class SplashScreen : Form
     {
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Label lblLoading;
-        private readonly Thread splashThread = Thread.CurrentThread;
-        private readonly List<Form> enabledForms = new List<Form>();
-        private volatile bool loopEnded = false;
+        private Form owner = null;
 
         public SplashScreen()
         {
-            InitializeComponent();
             foreach (Form f in Application.OpenForms)
             {
-                if (f.Enabled) enabledForms.Add(f);
+                if (f.IsHandleCreated) owner = f;
             }
-            Thread watcher = new Thread(new ThreadStart(WatchSplashThread));
-            watcher.IsBackground = true;
-            watcher.Start();
         }
 
         protected override void Dispose(bool disposing)
@@ -49,47 +38,45 @@ namespace SolvoRio.HSLocator.HSViewer
             base.Dispose(disposing);
         }
 
-        protected override void SetVisibleCore(bool value)
+        /// <summary>
+        /// Shows the splash until the calling thread is aborted.
+        /// </summary>
+        public new DialogResult ShowDialog()
         {
-            if (!value || !Modal)
+            if (owner == null)
             {
-                base.SetVisibleCore(value);
-                return;
+                InitializeComponent();
+                return base.ShowDialog();
             }
             Thread.CurrentThread.IsBackground = true;
             try
             {
-                try { } finally { base.SetVisibleCore(true); }
-                while (Visible && DialogResult == DialogResult.None)
-                {
-                    try { } finally { Application.DoEvents(); }
+                try { } finally { OnOwnerThread(ShowOnOwnerThread); }
+                while (true)
                     Thread.Sleep(50);
-                }
             }
             catch (ThreadAbortException)
             {
-                Thread.ResetAbort();
-                DialogResult = DialogResult.Cancel;
+                OnOwnerThread(Close);
             }
-            loopEnded = true;
+            return DialogResult.Cancel;
         }
 
-        private void WatchSplashThread()
+        private void ShowOnOwnerThread()
         {
-            splashThread.Join();
-            if (loopEnded) return;
-            foreach (Form f in enabledForms)
+            InitializeComponent();
+            Show();
+        }
+
+        private void OnOwnerThread(MethodInvoker action)
+        {
+            try
             {
-                try
-                {
-                    Form form = f;
-                    if (!form.IsDisposed && !form.Enabled)
-                        form.BeginInvoke(new MethodInvoker(delegate { form.Enabled = true; }));
-                }
-                catch (Exception)
-                {
-                    // the form was closed meanwhile
-                }
+                owner.BeginInvoke(action);
+            }
+            catch (InvalidOperationException)
+            {
+                // the window that started loading was closed meanwhile
             }
         }
 
@@ -103,7 +90,6 @@ namespace SolvoRio.HSLocator.HSViewer
             // 
             this.lblLoading.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.lblLoading.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblLoading.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblLoading.Location = new System.Drawing.Point(0, 0);
             this.lblLoading.Name = "lblLoading";
             this.lblLoading.Size = new System.Drawing.Size(320, 80);
