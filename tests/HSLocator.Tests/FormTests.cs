@@ -71,14 +71,18 @@ namespace HSLocator.Tests
             Assert.Equal(new[] { code }, Ui.Shown(list).Select(r => r["PDK_CODE"]));
         }
 
-        [Fact]
-        public void Spec_units_follow_their_own_rows()
+        [Theory]
+        [InlineData("List All")]
+        [InlineData("Print HS Code")]
+        public void Spec_units_follow_their_own_rows(string entry)
         {
-            HSViewList list = Menu<HSViewList>("List All");
+            TestDb.Execute("UPDATE AHTN_Duty SET E_SpecDuty = NULL, E_SpecUnit = 'KGM' WHERE AHTN_CODE = '0901.11.10'");
+            Form list = entry == "List All" ? (Form)Menu<HSViewList>(entry) : Menu<PrintHSCode>(entry);
             var grid = Ui.Grid(list, 3);
             Ui.Click(grid, Ui.RowOf(grid, "AHTN_CODE", "0101.21.00"));
             Assert.Equal("", ShownRow(list, "AHTN_CODE", "0101.21.00", 3)["I_SpecUnit"]);
             Assert.Equal("KGM", ShownRow(list, "AHTN_CODE", "0901.11.10", 3)["I_SpecUnit"]);
+            Assert.Equal("", ShownRow(list, "AHTN_CODE", "0901.11.10", 3)["E_SpecUnit"]);
         }
 
         [Theory]
@@ -120,6 +124,40 @@ namespace HSLocator.Tests
             Assert.True(Ui.Field<RadioButton>(details, "rbExYes").Checked);
         }
 
+        [Fact]
+        public void AP_details_open_blank_when_the_items_cannot_be_read()
+        {
+            HSViewList list = Menu<HSViewList>("List All");
+            var grid = Ui.Grid(list, 3);
+            TestDb.Execute("ALTER TABLE AP RENAME TO AP_Moved");
+            try
+            {
+                APDetails details = Ui.Open<APDetails>(() => Ui.Click(grid, Ui.RowOf(grid, "AHTN_CODE", "0101.21.00"), MouseButtons.Left, 2));
+                Assert.Equal("0101.21.00", Ui.Field<Label>(details, "lblHSCode").Text);
+                Assert.Empty(Ui.All(details).OfType<DataGridView>().Single().Rows);
+            }
+            finally
+            {
+                TestDb.Execute("ALTER TABLE AP_Moved RENAME TO AP");
+            }
+        }
+
+        [Theory]
+        [InlineData("List All")]
+        [InlineData("Print HS Code")]
+        public void A_double_click_or_popup_where_no_row_is_does_nothing(string entry)
+        {
+            TestDb.Execute("TRUNCATE HS_HEADERDESC");
+            Form list = entry == "List All" ? (Form)Menu<HSViewList>(entry) : Menu<PrintHSCode>(entry);
+            Ui.WaitFor(() => !Ui.Field<bool>(list, "LoadingInProgress"));
+            var grid = Ui.Grid(list, 0);
+            Ui.Click(grid, -1, MouseButtons.Left, 2);
+            Application.DoEvents();
+            Assert.Empty(Application.OpenForms.OfType<APDetails>());
+            if (grid.ContextMenuStrip != null)
+                Assert.Empty(Ui.Answering(() => grid.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "Add To Favorites").PerformClick()));
+        }
+
         [Theory]
         [InlineData("List All")]
         [InlineData("Print HS Code")]
@@ -146,9 +184,10 @@ namespace HSLocator.Tests
             TestDb.Execute(@"INSERT INTO MyFavorites (HEADING, AHTN_CODE, PDK_CODE, DESCRIPTION, I_DUTYTYPE, WITH_CESS, NEED_IPERMIT, NEED_EPERMIT) VALUES
                 ('01.01', '0101.21.00', '01012100', 'Breeding horses', '1', false, true, true),
                 ('09.01', '0901.11.10', '09011110', 'Arabica coffee', '2', true, false, true)");
+            TestDb.Execute("UPDATE MyFavorites SET I_SPECUNIT = 'KGM'");
             frmMyFavorite favorites = Menu<frmMyFavorite>("My Favorite");
             var row = ShownRow(favorites, "PDK_Code", "09011110", 2);
-            Assert.Equal("Specific|Yes|Ex", row["I_DutyType"] + "|" + row["WITH_CESS"] + "|" + row["NeedPermit"]);
+            Assert.Equal("Specific|Yes|Ex|", row["I_DutyType"] + "|" + row["WITH_CESS"] + "|" + row["NeedPermit"] + "|" + row["I_SpecUnit"]);
 
             var grid = Ui.Grid(favorites, 2);
             var messages = Ui.Answering(() =>

@@ -84,8 +84,8 @@ namespace SolvoRio.HSLocator.HSViewer
 		{
 		  
 
-			// The grid is bound only when the list loads, but the lookup below still reads the
-			// "AP" table.
+			// The grid is bound only when the list loads; without an "AP" table the detail panel
+			// stays blank.
 			if(OpenAPTable())
 				grdAPDetais.DataSource = sql.DBDataset.Tables["AP"];
 
@@ -96,7 +96,7 @@ namespace SolvoRio.HSLocator.HSViewer
 
 			// The first row fills the detail panel at startup, so it is not blank before the user
 			// clicks an item.
-			DataRow [] drTemp = sql.DBDataset.Tables["AP"].Select();
+			DataRow [] drTemp = sql.DBDataset.Tables["AP"] == null ? null : sql.DBDataset.Tables["AP"].Select();
 			if(drTemp != null && drTemp.Length > 0)
 				ShowDataFirtsRow(drTemp);
 
@@ -107,8 +107,7 @@ namespace SolvoRio.HSLocator.HSViewer
 		private bool OpenAPTable()
 		{
           
-			// On an exception the message is shown and true is still returned, so the caller binds
-			// whatever table exists.
+			// On an exception the message is shown and false is returned, so the caller binds nothing.
 			try
 			{
 				if(!sql.OpenAPList(sType,sSearch,DBConnect))
@@ -121,6 +120,7 @@ namespace SolvoRio.HSLocator.HSViewer
 			{
             
 				MessageBox.Show(exp.Message + exp.StackTrace);
+				return false;
 			}
                  
 			return true;

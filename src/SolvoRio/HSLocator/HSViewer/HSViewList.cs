@@ -91,6 +91,7 @@ namespace SolvoRio.HSLocator.HSViewer
             string sSearchBoth = "";
 
             DataRow dr = this.gridViewReg.GetDataRow(gridViewReg.FocusedRowHandle);
+            if (dr == null) return;
             // "B" listings search by AHTN code and also pass the PDK code, with bBoth set, so the
             // dialog can use both codes.
             if (m_HSType == "P") sType = "PDK_CODE";
@@ -343,21 +344,24 @@ namespace SolvoRio.HSLocator.HSViewer
                     case "GAZETTED":
                         e.DisplayText = GetNILString(e.Value.ToString());
                         break;
-                    // The unit is blanked when the row's own spec duty is 0.
+                    // The unit is blanked when the row's own spec duty is 0 or empty.
                     case "I_SPECUNIT":
-                        if (Convert.ToDouble(gridViewReg.GetRowCellValue(e.RowHandle, "I_SPECDUTY")) == 0)
+                        if (Convert.ToString(gridViewReg.GetRowCellValue(e.RowHandle, "I_SPECDUTY")).Trim() == ""
+                            || Convert.ToDouble(gridViewReg.GetRowCellValue(e.RowHandle, "I_SPECDUTY")) == 0)
                         {
                             e.DisplayText = "";
                         }
                         break;
                     case "ST_SPECUNIT":
-                        if (Convert.ToDouble(gridViewReg.GetRowCellValue(e.RowHandle, "ST_SPECDUTY")) == 0)
+                        if (Convert.ToString(gridViewReg.GetRowCellValue(e.RowHandle, "ST_SPECDUTY")).Trim() == ""
+                            || Convert.ToDouble(gridViewReg.GetRowCellValue(e.RowHandle, "ST_SPECDUTY")) == 0)
                         {
                             e.DisplayText = "";
                         }
                         break;
                     case "E_SPECUNIT":
-                        if (Convert.ToDouble(gridViewReg.GetRowCellValue(e.RowHandle, "E_SPECDUTY")) == 0)
+                        if (Convert.ToString(gridViewReg.GetRowCellValue(e.RowHandle, "E_SPECDUTY")).Trim() == ""
+                            || Convert.ToDouble(gridViewReg.GetRowCellValue(e.RowHandle, "E_SPECDUTY")) == 0)
                         {
                             e.DisplayText = "";
                         }
@@ -368,7 +372,7 @@ namespace SolvoRio.HSLocator.HSViewer
                     case "WITH100":
                         e.DisplayText = GetTrueFalse(e.Value.ToString());
                         break;
-                    // Permit text is built from the table row at index e.RowHandle.
+                    // Permit text is built from the row of e.RowHandle.
                     case "NEEDPERMIT":
                         e.DisplayText = GetPermit(e.RowHandle);
                         break;
@@ -382,6 +386,7 @@ namespace SolvoRio.HSLocator.HSViewer
             bool bBoth = false;
             string sSearchBoth = "";
 
+            if (dr == null) return;
             if (m_HSType == "P") sType = "PDK_CODE";
             else if (m_HSType == "A") sType = "AHTN_CODE";
             else if (m_HSType == "B")
@@ -414,7 +419,7 @@ namespace SolvoRio.HSLocator.HSViewer
         /// </summary>
         private void repositoryItemButtonEdit1_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            GridHitInfo hitInfo = gridViewReg.CalcHitInfo((sender as Control).PointToClient(MousePosition));
+            GridHitInfo hitInfo = gridViewReg.CalcHitInfo(grdHSList.PointToClient(MousePosition));
             if (hitInfo.RowHandle >= 0)
             {
                 ShowDataRow(gridViewReg.GetDataRow(hitInfo.RowHandle));
@@ -665,8 +670,8 @@ namespace SolvoRio.HSLocator.HSViewer
         private string GetPermit(int row)
         {
             string value = "";
-            string strI = this.sql.DBDataset.Tables["HSHEADER"].Rows[row]["Need_IPermit"].ToString().Trim();
-            string strE = this.sql.DBDataset.Tables["HSHEADER"].Rows[row]["Need_EPermit"].ToString().Trim();
+            string strI = gridViewReg.GetDataRow(row)["Need_IPermit"].ToString().Trim();
+            string strE = gridViewReg.GetDataRow(row)["Need_EPermit"].ToString().Trim();
             if (strI == "1" && strE == "1")
             { value = "Im/Ex"; }
             else if (strI == "1" && strE == "0")

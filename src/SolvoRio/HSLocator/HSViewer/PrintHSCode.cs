@@ -1167,6 +1167,8 @@ namespace SolvoRio.HSLocator.HSViewer
             bool bBoth = false;
             string sSearchBoth = "";
             DataRow thisRow = gridViewReg.GetDataRow(gridViewReg.FocusedRowHandle);
+            if (thisRow == null)
+                return;
 
             // In mode "B" the AHTN code is the main search key and the PDK code is passed as the
             // second key.
@@ -1202,6 +1204,8 @@ namespace SolvoRio.HSLocator.HSViewer
             bool bBoth = false;
             string sSearchBoth = "";
   
+            if (dr == null)
+                return;
             if (m_HSType == "P")
                 sType = "PDK_CODE";
             else if (m_HSType == "A")
@@ -1236,7 +1240,7 @@ namespace SolvoRio.HSLocator.HSViewer
         {
             // The row under the mouse wins. The focused row is used only when the click point does
             // not resolve to a data row.
-            GridHitInfo hitInfo = gridViewReg.CalcHitInfo((sender as Control).PointToClient(MousePosition));
+            GridHitInfo hitInfo = gridViewReg.CalcHitInfo(grdHSList.PointToClient(MousePosition));
             if (hitInfo.RowHandle >= 0)
                 ShowDataRow(gridViewReg.GetDataRow(hitInfo.RowHandle));
             else if (gridViewReg.FocusedRowHandle >= 0)
@@ -1390,19 +1394,22 @@ namespace SolvoRio.HSLocator.HSViewer
                     e.DisplayText = GetNILString(e.Value.ToString());
                     break;
                 case "I_SPECUNIT":
-                    if (Convert.ToDouble(gridViewReg.GetRowCellValue(e.RowHandle, "I_SPECDUTY")) == 0)
+                    if (Convert.ToString(gridViewReg.GetRowCellValue(e.RowHandle, "I_SPECDUTY")).Trim() == ""
+                        || Convert.ToDouble(gridViewReg.GetRowCellValue(e.RowHandle, "I_SPECDUTY")) == 0)
                     {
                         e.DisplayText = "";
                     }
                     break;
                 case "ST_SPECUNIT":
-                    if (Convert.ToDouble(gridViewReg.GetRowCellValue(e.RowHandle, "ST_SPECDUTY")) == 0)
+                    if (Convert.ToString(gridViewReg.GetRowCellValue(e.RowHandle, "ST_SPECDUTY")).Trim() == ""
+                        || Convert.ToDouble(gridViewReg.GetRowCellValue(e.RowHandle, "ST_SPECDUTY")) == 0)
                     {
                         e.DisplayText = "";
                     }
                     break;
                 case "E_SPECUNIT":
-                    if (Convert.ToDouble(gridViewReg.GetRowCellValue(e.RowHandle, "E_SPECDUTY")) == 0)
+                    if (Convert.ToString(gridViewReg.GetRowCellValue(e.RowHandle, "E_SPECDUTY")).Trim() == ""
+                        || Convert.ToDouble(gridViewReg.GetRowCellValue(e.RowHandle, "E_SPECDUTY")) == 0)
                     {
                         e.DisplayText = "";
                     }
@@ -1462,15 +1469,15 @@ namespace SolvoRio.HSLocator.HSViewer
         }
 
         /// <summary>
-        /// The row argument is used directly as an index into the table's Rows, so it is treated as
-        /// a DataTable position. Only "1"/"0" pairs give text: "1","1" gives "Im/Ex", "1","0" gives
-        /// "Im", "0","1" gives "Ex", and anything else, including empty, gives "".
+        /// The row argument is a grid row handle, looked up through the view. Only "1"/"0" pairs
+        /// give text: "1","1" gives "Im/Ex", "1","0" gives "Im", "0","1" gives "Ex", and anything
+        /// else, including empty, gives "".
         /// </summary>
         private string GetPermit(int row)
         {
             string returnValue = "";
-            string needIPermit = sql.DBDataset.Tables["HSHEADER"].Rows[row]["Need_IPermit"].ToString().Trim();
-            string needEPermit = sql.DBDataset.Tables["HSHEADER"].Rows[row]["Need_EPermit"].ToString().Trim();
+            string needIPermit = gridViewReg.GetDataRow(row)["Need_IPermit"].ToString().Trim();
+            string needEPermit = gridViewReg.GetDataRow(row)["Need_EPermit"].ToString().Trim();
             if (needIPermit == "1" && needEPermit == "1")
             {
                 returnValue = "Im/Ex";
@@ -1488,6 +1495,9 @@ namespace SolvoRio.HSLocator.HSViewer
 
         private void btnAddFavorite_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
+            // The popup is the grid's context menu, so it also opens where no data row is focused.
+            if (gridViewReg.FocusedRowHandle < 0)
+                return;
             if (sql.OpenMyFavorites(DBConnect))
             {
                 string sPDK = gridViewReg.GetFocusedRowCellValue("PDK_CODE").ToString().Trim();
@@ -1591,6 +1601,7 @@ namespace SolvoRio.HSLocator.HSViewer
             {
                 ViewReport.ShowDialog();
             }
+            ViewReport.Dispose();
         }
     }
 }

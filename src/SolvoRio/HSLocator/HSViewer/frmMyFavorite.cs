@@ -167,21 +167,24 @@ namespace SolvoRio.HSLocator.HSViewer
                     e.DisplayText = GetNILString(e.Value.ToString());
                     break;
                 case "I_SPECUNIT" :
-                    // The spec unit is hidden when the matching spec duty is numerically zero. A
-                    // duty of "0" or "0.00" blanks the unit, while "2.5" leaves the unit shown.
-                    if (Convert.ToDouble(gridViewReg.GetRowCellValue(e.RowHandle, "I_SPECDUTY")) == 0)
+                    // The spec unit is hidden when the matching spec duty is empty or numerically
+                    // zero. A duty of "0" or "0.00" blanks the unit, while "2.5" leaves it shown.
+                    if (Convert.ToString(gridViewReg.GetRowCellValue(e.RowHandle, "I_SPECDUTY")).Trim() == ""
+                        || Convert.ToDouble(gridViewReg.GetRowCellValue(e.RowHandle, "I_SPECDUTY")) == 0)
                     {
                         e.DisplayText = "";
                     }
                     break;
                 case "ST_SPECUNIT" :
-                    if (Convert.ToDouble(gridViewReg.GetRowCellValue(e.RowHandle, "ST_SPECDUTY")) == 0)
+                    if (Convert.ToString(gridViewReg.GetRowCellValue(e.RowHandle, "ST_SPECDUTY")).Trim() == ""
+                        || Convert.ToDouble(gridViewReg.GetRowCellValue(e.RowHandle, "ST_SPECDUTY")) == 0)
                     {
                         e.DisplayText = "";
                     }
                     break;
                 case "E_SPECUNIT" :
-                    if (Convert.ToDouble(gridViewReg.GetRowCellValue(e.RowHandle, "E_SPECDUTY")) == 0)
+                    if (Convert.ToString(gridViewReg.GetRowCellValue(e.RowHandle, "E_SPECDUTY")).Trim() == ""
+                        || Convert.ToDouble(gridViewReg.GetRowCellValue(e.RowHandle, "E_SPECDUTY")) == 0)
                     {
                         e.DisplayText = "";
                     }
