@@ -911,7 +911,7 @@ namespace SolvoRio.HSLocator.HSViewer
             this.Name = "PrintHSCode";
             this.Text = "HS Listing";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.frmHSViewList_Load);
+            this.Load += new System.EventHandler(this.frmPrintHSCode_Load);
             ((System.ComponentModel.ISupportInitialize)(this.gridViewReg2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.grdHSList)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridViewReg)).EndInit();
@@ -994,7 +994,7 @@ namespace SolvoRio.HSLocator.HSViewer
             btnPrint.Enabled = true;
         }
 
-        private void frmHSViewList_Load(object sender, System.EventArgs e)
+        private void frmPrintHSCode_Load(object sender, System.EventArgs e)
         {
             LoadingInProgress = true;
 
