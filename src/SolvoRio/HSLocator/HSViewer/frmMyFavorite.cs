@@ -271,18 +271,18 @@ namespace SolvoRio.HSLocator.HSViewer
             string sReturn ="";
             // Convert.ToString is used so that a null cell becomes an empty string before Trim.
             string sImp = Convert.ToString(gridViewReg.GetRowCellValue(row, "Need_IPermit")).Trim();
-            string sEx1 = Convert.ToString(gridViewReg.GetRowCellValue(row, "Need_EPermit")).Trim();
+            string sExp = Convert.ToString(gridViewReg.GetRowCellValue(row, "Need_EPermit")).Trim();
             // Both flags must use the same form, either both digits or both True/False. "1" with
             // "FALSE", or two false values, matches no branch, so the result is blank.
-            if((sImp == "1" && sEx1 == "1")||(sImp.ToUpper() == "TRUE" && sEx1.ToUpper() == "TRUE"))
+            if((sImp == "1" && sExp == "1")||(sImp.ToUpper() == "TRUE" && sExp.ToUpper() == "TRUE"))
             {
                 sReturn = "Im/Ex";
             }
-            else if((sImp == "1" && sEx1 == "0")||(sImp.ToUpper() == "TRUE" && sEx1.ToUpper() == "FALSE"))
+            else if((sImp == "1" && sExp == "0")||(sImp.ToUpper() == "TRUE" && sExp.ToUpper() == "FALSE"))
             {
                 sReturn = "Im";
             }
-            else if((sImp == "0" && sEx1 == "1")||(sImp.ToUpper() == "FALSE" && sEx1.ToUpper() == "TRUE"))
+            else if((sImp == "0" && sExp == "1")||(sImp.ToUpper() == "FALSE" && sExp.ToUpper() == "TRUE"))
             {
                 sReturn = "Ex";
             }
