@@ -103,8 +103,6 @@ namespace SolvoRio.HSLocator.HSViewer
                 bBoth = true;
             }
             string sSearch = dr[sType].ToString();
-            string sImProhib = dr["I_Prohibition"].ToString();
-            string sExProhib = dr["E_Prohibition"].ToString();
             string sDesc = dr["Description"].ToString();
             APDetails DlgAPDetails = new APDetails();
             DlgAPDetails.DBConnect = DBConnect;
@@ -197,7 +195,7 @@ namespace SolvoRio.HSLocator.HSViewer
             if (m_HSType == "P") sHSType = "PDK_CODE";
             if (m_HSType == "A") sHSType = "AHTN_CODE";
 
-            StringBuilder s = new StringBuilder(); ;
+            StringBuilder s = new StringBuilder();
             dr = this.sql.DBDataset.Tables["HSHEADER"].Select("Select = true");
             if (dr.Length.Equals(0))
                 return false;
@@ -320,11 +318,7 @@ namespace SolvoRio.HSLocator.HSViewer
                         // displays as "Horses". A colon at position 0 leaves the text unchanged.
                         if (e.Value.ToString().IndexOf(":") > 0)
                         {
-                            string sDisplayText = "";
-                            sDisplayText = e.Value.ToString().Substring(0, e.Value.ToString().IndexOf(":"));
-                            if (sDisplayText == null) { sDisplayText = ""; }
-
-                            e.DisplayText = sDisplayText;
+                            e.DisplayText = e.Value.ToString().Substring(0, e.Value.ToString().IndexOf(":"));
                         }
                         break;
                     case "I_DUTYTYPE":
@@ -463,8 +457,6 @@ namespace SolvoRio.HSLocator.HSViewer
             string sImProhib, sExProhib;
             foreach (DataRow dr in this.sql.DBDataset.Tables["HSHEADER"].Rows)
             {
-                sImProhib = "";
-                sExProhib = "";
                 sImProhib = dr["I_Prohibition"].ToString();
                 sExProhib = dr["E_Prohibition"].ToString();
                 // The database gives "-1" or "0" for a prohibition. "-1" becomes "Click Me..", and
@@ -718,7 +710,7 @@ namespace SolvoRio.HSLocator.HSViewer
         private void gridViewReg_CustomRowCellEdit(object sender, CustomRowCellEditEventArgs e)
         {
             string rowValue = "";
-            if (e.Column.Name.ToString() == "I_Prohibition")
+            if (e.Column.Name == "I_Prohibition")
             {
                 rowValue = (string)gridViewReg.GetRowCellValue(e.RowHandle, e.Column);
                 if (rowValue == "Click Me..")
@@ -728,7 +720,7 @@ namespace SolvoRio.HSLocator.HSViewer
                 else
                     e.RepositoryItem = this.repositoryItemButtonEdit2;
             }
-            if (e.Column.Name.ToString() == "E_Prohibition")
+            if (e.Column.Name == "E_Prohibition")
             {
                 rowValue = (string)gridViewReg.GetRowCellValue(e.RowHandle, e.Column);
                 if (rowValue == "Click Me..")
@@ -806,8 +798,6 @@ namespace SolvoRio.HSLocator.HSViewer
                 bBoth = true;
             }
             string sSearch = dr[sType].ToString();
-            string sImProhib = dr["I_Prohibition"].ToString();
-            string sExProhib = dr["E_Prohibition"].ToString();
             string sDesc = dr["Description"].ToString();
             APDetails DlgAPDetails = new APDetails();
             DlgAPDetails.DBConnect = DBConnect;

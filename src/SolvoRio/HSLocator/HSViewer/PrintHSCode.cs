@@ -1076,8 +1076,6 @@ namespace SolvoRio.HSLocator.HSViewer
             string sIProhib, sEProhib;
             foreach (DataRow dr in sql.DBDataset.Tables["HSHEADER"].Rows)
             {
-                sIProhib = "";
-                sEProhib = "";
                 sIProhib = dr["I_Prohibition"].ToString();
                 sEProhib = dr["E_Prohibition"].ToString();
 
@@ -1118,7 +1116,7 @@ namespace SolvoRio.HSLocator.HSViewer
 
         private bool LoadSelectedRec()
         {
-            int i = 0, j;
+            int i = 0;
             DataRow[] drarray1 = null;
 
             sImProhib = "";
@@ -1184,8 +1182,6 @@ namespace SolvoRio.HSLocator.HSViewer
             }
 
             string sSearch = thisRow[sType].ToString();
-            string sIProhib = thisRow["I_Prohibition"].ToString();
-            string sEProhib = thisRow["E_Prohibition"].ToString();
             string sDesc = thisRow["Description"].ToString();
 
             APDetails LicForm = new APDetails();
@@ -1255,7 +1251,7 @@ namespace SolvoRio.HSLocator.HSViewer
             string sEProhib = "";
             // The button editor is given only to cells that read "Click Me..", so a plain cell
             // cannot open the details form.
-            if (e.Column.Name.ToString() == "I_Prohibition")
+            if (e.Column.Name == "I_Prohibition")
             {
                 sIProhib = (string)gridViewReg.GetRowCellValue(e.RowHandle, e.Column);
                 if (sIProhib == "Click Me..")
@@ -1265,7 +1261,7 @@ namespace SolvoRio.HSLocator.HSViewer
                 else
                     e.RepositoryItem = this.repositoryItemButtonEdit2;
             }
-            if (e.Column.Name.ToString() == "E_Prohibition")
+            if (e.Column.Name == "E_Prohibition")
             {
                 sEProhib = (string)gridViewReg.GetRowCellValue(e.RowHandle, e.Column);
                 if (sEProhib == "Click Me..")
